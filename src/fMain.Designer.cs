@@ -51,6 +51,7 @@ namespace KALx00
             this.lULog = new System.Windows.Forms.Label();
             this.lPLog = new System.Windows.Forms.Label();
             this.lLSave = new System.Windows.Forms.Button();
+            this.lSaveXML = new System.Windows.Forms.Button();
             this.lIdel = new System.Windows.Forms.Button();
             this.dataGridView2 = new System.Windows.Forms.DataGridView();
             this.lACTP = new System.Windows.Forms.Label();
@@ -409,6 +410,7 @@ namespace KALx00
             this.tpIst.Controls.Add(this.lULog);
             this.tpIst.Controls.Add(this.lPLog);
             this.tpIst.Controls.Add(this.lLSave);
+            this.tpIst.Controls.Add(this.lSaveXML);
             this.tpIst.Controls.Add(this.lIdel);
             this.tpIst.Controls.Add(this.dataGridView2);
             this.tpIst.Controls.Add(this.lACTP);
@@ -490,6 +492,16 @@ namespace KALx00
             this.lLSave.Text = "lLSave";
             this.lLSave.UseVisualStyleBackColor = true;
             this.lLSave.Click += new System.EventHandler(this.lSaveTXT_Click);
+            // 
+            // lSaveXML
+            // 
+            this.lSaveXML.Location = new System.Drawing.Point(422, 240);
+            this.lSaveXML.Name = "lSaveXML";
+            this.lSaveXML.Size = new System.Drawing.Size(75, 23);
+            this.lSaveXML.TabIndex = 16;
+            this.lSaveXML.Text = "lSaveXML";
+            this.lSaveXML.UseVisualStyleBackColor = true;
+            this.lSaveXML.Click += new System.EventHandler(this.lSaveXML_Click);
             // 
             // lIdel
             // 
@@ -1308,6 +1320,7 @@ namespace KALx00
         private System.Windows.Forms.TextBox ID;
         private System.Windows.Forms.DataGridView dataGridView2;
         private System.Windows.Forms.Button lLSave;
+        private System.Windows.Forms.Button lSaveXML;
         private System.Windows.Forms.Button lIdel;
         private System.Windows.Forms.NumericUpDown SampleTime;
         private System.Windows.Forms.CheckBox cLog;

@@ -1410,7 +1410,7 @@ namespace KALx00
                         PP.Value = Convert.ToInt16(Port.Parameter.GetValue("PP"));
 
                         // Akku-Zustand
-                        if (Port.Parameter.GetValue("Ladung") != "0" && Port.Parameter.GetValue("ASpannung") != "0")
+                        if (Port.Parameter.GetValue("Ladung") != "0" && Port.Parameter.GetValue("APannung") != "0")
                         {
                             lAkku.Visible = true;
                             string tmp = Port.Parameter.GetValue("Ladung");
@@ -1593,6 +1593,7 @@ namespace KALx00
             Language.UnitD = U;
 
             Port.Parameter.SetStringValuesFromDouble();
+            RefreshObject(PS);
             RefreshParameter(this);
 
             Port.WriteParameter("Einheit");
