@@ -1051,7 +1051,7 @@ namespace KALx00
             this.cbPD.Size = new System.Drawing.Size(95, 24);
             this.cbPD.TabIndex = 24;
             this.cbPD.SelectedIndexChanged += new System.EventHandler(this.cbPD_SelectedIndexChanged);
-            this.cbPD.TextChanged += new System.EventHandler(this.cbPD_TextChanged);
+            this.cbPD.SelectedIndexChanged += new System.EventHandler(this.cbPD_TextChanged);
             // 
             // P2
             // 
@@ -1070,7 +1070,7 @@ namespace KALx00
             this.P2.Name = "P2";
             this.P2.Size = new System.Drawing.Size(95, 24);
             this.P2.TabIndex = 27;
-            this.P2.TextChanged += new System.EventHandler(this.P2_TextChanged);
+            this.P2.SelectedIndexChanged += new System.EventHandler(this.P2_TextChanged);
             // 
             // lcb2Line
             // 
@@ -1113,7 +1113,7 @@ namespace KALx00
             this.Sprache.Name = "Sprache";
             this.Sprache.Size = new System.Drawing.Size(95, 24);
             this.Sprache.TabIndex = 29;
-            this.Sprache.TextChanged += new System.EventHandler(this.PL_TextChanged);
+            this.Sprache.SelectedIndexChanged += new System.EventHandler(this.PL_TextChanged);
             // 
             // lSprache
             // 
