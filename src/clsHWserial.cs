@@ -109,7 +109,7 @@ namespace KALx00
                     i = -1;
                     continue;
                 }
-                if (Liste[i].Query == "" || (cyclicOnly && !Liste[i].Cyclic)) { continue; }
+                if (Liste[i].Query == "" || (cyclicOnly && !Liste[i].Cyclic) || Parameter.Get(Liste[i].Name) != Liste[i]) { continue; }
                 Gelesen = true;
                 if (!Lesen(Liste[i], window)) { OK = false; }
                 if (!window) { Thread.Sleep(Pause); }
