@@ -135,7 +135,16 @@ namespace KALx00.Tests
 
         public Window(bool reset = true)
         {
-            if (reset) { Settings.Default.Reset(); }
+            if (reset)
+            {
+                DeleteTables();
+                Settings S = Settings.Default;
+                S.Lang = S.ComPort = "";
+                S.Messbereich = "0";
+                S.Nullierung = S.U_Check = S.I_Check = false;
+                S.Prozent_Step = S.Zeile2 = S.UnitD = 0;
+                S.Sollwert = 0;
+            }
             Form = new fMain();
             Form.Show();
             Ui.Pump(100);

@@ -11,7 +11,6 @@ namespace KALx00.Tests
         {
             Ui.Run(() =>
             {
-                Window.DeleteTables();
                 Window W = new Window();
                 Assert.Equal("Setpoint mode", W.Text("tpSoll"));
                 Assert.Equal("Measure mode", W.Text("tpIst"));
@@ -25,7 +24,7 @@ namespace KALx00.Tests
                 Table[0, 0].Value = "12,5";
                 W.Form.Close();
                 Assert.True(File.Exists(Path.Combine(Application.StartupPath, "KAL_user.xml")));
-                W = new Window();
+                W = new Window(false);
                 Assert.Equal("12,5", W.Get<DataGridView>("dataGridView1")[0, 0].Value);
             });
         }
