@@ -14,7 +14,8 @@ namespace KALx00
     {
         public clsParameter Parameter = new clsParameter();
         /// <summary>
-        /// Result of the last call made by the window. The cyclic read sets it only on failure.
+        /// Result of the last call made by the window while the port is open, NoInit after a
+        /// failed Init. The cyclic read sets it only on failure.
         /// </summary>
         public parameterError Error = parameterError.None;
         /// <summary>
@@ -51,6 +52,7 @@ namespace KALx00
                 Error = parameterError.NoInit;
                 return false;
             }
+            Error = parameterError.None;
             Pause = pause;
             Kultur = CultureInfo.CurrentCulture;
             Stop = false;
@@ -190,7 +192,7 @@ namespace KALx00
         private bool Ergebnis(clsParameterEintrag P, parameterError E, bool window)
         {
             P.Error = E;
-            if (window || E != parameterError.None) { Error = E; }
+            if (E != parameterError.NoInit && (window || E != parameterError.None)) { Error = E; }
             return E == parameterError.None;
         }
 

@@ -17,6 +17,7 @@ namespace KALx00.Tests
                 Assert.Equal("Test mode", W.Text("tpTest"));
                 Assert.Equal("Connect", W.Text("bConnect"));
                 Assert.Equal("Disconnected from KALx00", W.Item("tsslStatus").Text);
+                Assert.Equal("", W.Item("tsslStatusR").Text);
                 Assert.Equal("Setpoint [hPa]", W.Text("lPS"));
                 DataGridView Table = W.Get<DataGridView>("dataGridView1");
                 Assert.Equal(new object[] { "0,000", "0", "0", "hPa" }, new object[] { Table[0, 0].Value, Table[1, 0].Value, Table[2, 0].Value, Table[3, 0].Value });
