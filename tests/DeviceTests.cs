@@ -275,5 +275,25 @@ namespace KALx00.Tests
                 });
             }
         }
+    
+        [Theory]
+        [InlineData("3.7", true)]
+        [InlineData("0", false)]
+        public void BatteryChargeShowsOnlyWithChargeAndVoltage(string volts, bool shown)
+        {
+            using (Device D = new Device("--charge 80 --battery " + volts))
+            {
+                Ui.Run(() =>
+                {
+                    Window W = new Window();
+                    W.Get<CheckBox>("cUMess").Checked = true;
+                    W.Connect(D);
+                    Ui.Pump(2500);
+                    Assert.Equal(shown, W.Get<Label>("Ladung").Visible);
+                    Assert.Equal(shown, W.Get<Label>("lAkku").Visible);
+                    if (shown) { Assert.Equal("charge:88.0%", W.Text("Ladung")); }
+                });
+            }
+        }
     }
 }
