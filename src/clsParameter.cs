@@ -57,7 +57,10 @@ namespace KALx00
             { 0.1, 100, 1, 1, 0.0145038, 0.750062, 0.750062, 10.1972, 0.0295300, 0.401463 }
         };
 
-        private int[] ScaleUnit = new int[] { 0, 0 };
+        /// <summary>
+        /// Current unit per scaleType; pressures start in the device unit hPa.
+        /// </summary>
+        private int[] ScaleUnit = new int[] { 0, (int)unitD.hPa };
 
         /// <summary>
         /// Decimals of pressures.
