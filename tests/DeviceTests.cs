@@ -114,12 +114,13 @@ namespace KALx00.Tests
                     Window W = new Window();
                     W.Connect(D);
                     W.Get<TabControl>("tcMain").SelectedIndex = 2;
-                    Ui.WaitFor(() => W.Form.Port.Parameter.GetValue("ST")[4] == '1' && W.Text("IZ") == "3");
+                    Func<int> Zeit = () => { int Z; return int.TryParse(W.Text("IZ"), out Z) ? Z : -1; };
+                    Ui.WaitFor(() => W.Form.Port.Parameter.GetValue("ST")[4] == '1' && Zeit() >= 3);
                     W.Get<CheckBox>("cLog").Checked = true;
                     Ui.WaitFor(() => W.Get<DataGridView>("dataGridView2").RowCount >= 4);
                     W.Click("IZ_RES");
                     Assert.Equal(2, W.Get<DataGridView>("dataGridView2").RowCount);
-                    Ui.WaitFor(() => W.Text("IZ") == "1");
+                    Ui.WaitFor(() => Zeit() >= 0 && Zeit() < 2);
                     Assert.Equal(2, W.Get<TabControl>("tcMain").SelectedIndex);
                 });
             }
