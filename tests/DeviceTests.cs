@@ -15,45 +15,35 @@ namespace KALx00.Tests
         [Fact]
         public void ConnectPressureFollowsSetpointAndPercentageThenDisconnect()
         {
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Connect(D);
-                    Assert.Equal("Connected to KALx00", W.Item("tsslStatus").Text);
-                    Assert.Equal("KALx00 Rev. 3.1", W.Item("tsslRevInfo").Text);
-                    W.Setpoint("500");
-                    Ui.WaitFor(() => W.Ist() == 500 && W.Get<TextBox>("IST").BackColor == Color.ForestGreen);
-                    W.Get<NumericUpDown>("PP").Value = 50;
-                    Ui.WaitFor(() => W.Ist() == 250);
-                    W.Click("bConnect");
-                    Assert.False(W.Form.Port.InitOK);
-                    Assert.Equal("Disconnected from KALx00", W.Item("tsslStatus").Text);
-                    Assert.Equal("Connect", W.Text("bConnect"));
-                });
-            }
+                Assert.Equal("Connected to KALx00", W.Item("tsslStatus").Text);
+                Assert.Equal("KALx00 Rev. 3.1", W.Item("tsslRevInfo").Text);
+                W.Setpoint("500");
+                Ui.WaitFor(() => W.Ist() == 500 && W.Get<TextBox>("IST").BackColor == Color.ForestGreen);
+                W.Get<NumericUpDown>("PP").Value = 50;
+                Ui.WaitFor(() => W.Ist() == 250);
+                W.Click("bConnect");
+                Assert.False(W.Form.Port.InitOK);
+                Assert.Equal("Disconnected from KALx00", W.Item("tsslStatus").Text);
+                Assert.Equal("Connect", W.Text("bConnect"));
+            });
         }
 
         [Fact]
         public void SetpointBeyondRangeOrEmptyIsRefusedAndNotSent()
         {
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
+                W.Setpoint("200");
+                foreach (string Text in new[] { "1300", "" })
                 {
-                    Window W = new Window();
-                    W.Connect(D);
-                    W.Setpoint("200");
-                    foreach (string Text in new[] { "1300", "" })
-                    {
-                        W.Setpoint(Text);
-                        Ui.WaitFor(() => W.Item("tsslStatusR").Text == "Parameter out of range");
-                        Assert.True(W.Form.Port.ReadParameter("PS"));
-                        Assert.Equal(200, W.Form.Port.Parameter.Get("PS").DeviceValue);
-                    }
-                });
-            }
+                    W.Setpoint(Text);
+                    Ui.WaitFor(() => W.Item("tsslStatusR").Text == "Parameter out of range");
+                    Assert.True(W.Form.Port.ReadParameter("PS"));
+                    Assert.Equal(200, W.Form.Port.Parameter.Get("PS").DeviceValue);
+                }
+            });
         }
 
         [Fact]
@@ -78,100 +68,80 @@ namespace KALx00.Tests
         [Fact]
         public void TabsSwitchModesVentToggleAndZeroingReturns()
         {
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Connect(D);
-                    TabControl Tabs = W.Get<TabControl>("tcMain");
-                    Tabs.SelectedIndex = 1;
-                    Ui.WaitFor(() => W.Form.Port.Parameter.GetValue("ST")[3] == '1');
-                    Tabs.SelectedIndex = 0;
-                    Ui.WaitFor(() => W.Form.Port.Parameter.GetValue("ST")[5] == '1');
+                TabControl Tabs = W.Get<TabControl>("tcMain");
+                Tabs.SelectedIndex = 1;
+                Ui.WaitFor(() => W.Form.Port.Parameter.GetValue("ST")[3] == '1');
+                Tabs.SelectedIndex = 0;
+                Ui.WaitFor(() => W.Form.Port.Parameter.GetValue("ST")[5] == '1');
 
-                    W.Click("bActS");
-                    Ui.WaitFor(() => W.Text("lACTS") == "dischrg.");
-                    W.Click("bActS");
-                    Ui.WaitFor(() => W.Text("lACTS") == "meas.");
+                W.Click("bActS");
+                Ui.WaitFor(() => W.Text("lACTS") == "dischrg.");
+                W.Click("bActS");
+                Ui.WaitFor(() => W.Text("lACTS") == "meas.");
 
-                    Stopwatch Zeit = Stopwatch.StartNew();
-                    W.Click("bMZ");
-                    Assert.True(Zeit.ElapsedMilliseconds > 1500);
-                    Assert.True(W.Get<TabControl>("tcMain").Enabled);
-                    Assert.Equal('0', W.Form.Port.Parameter.GetValue("ST")[6]);
-                });
-            }
+                Stopwatch Zeit = Stopwatch.StartNew();
+                W.Click("bMZ");
+                Assert.True(Zeit.ElapsedMilliseconds > 1500);
+                Assert.True(W.Get<TabControl>("tcMain").Enabled);
+                Assert.Equal('0', W.Form.Port.Parameter.GetValue("ST")[6]);
+            });
         }
 
         [Fact]
         public void TestPageRestartFollowsTestModeAndCounts()
         {
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Connect(D);
-                    W.Get<TabControl>("tcMain").SelectedIndex = 2;
-                    Func<int> Zeit = () => { int Z; return int.TryParse(W.Text("IZ"), out Z) ? Z : -1; };
-                    Ui.WaitFor(() => W.Form.Port.Parameter.GetValue("ST")[4] == '1' && Zeit() >= 3);
-                    W.Get<CheckBox>("cLog").Checked = true;
-                    Ui.WaitFor(() => W.Get<DataGridView>("dataGridView2").RowCount >= 4);
-                    W.Click("IZ_RES");
-                    Assert.Equal(2, W.Get<DataGridView>("dataGridView2").RowCount);
-                    Ui.WaitFor(() => Zeit() >= 0 && Zeit() < 2);
-                    Assert.Equal(2, W.Get<TabControl>("tcMain").SelectedIndex);
-                });
-            }
+                W.Get<TabControl>("tcMain").SelectedIndex = 2;
+                Func<int> Zeit = () => { int Z; return int.TryParse(W.Text("IZ"), out Z) ? Z : -1; };
+                Ui.WaitFor(() => W.Form.Port.Parameter.GetValue("ST")[4] == '1' && Zeit() >= 3);
+                W.Get<CheckBox>("cLog").Checked = true;
+                Ui.WaitFor(() => W.Get<DataGridView>("dataGridView2").RowCount >= 4);
+                W.Click("IZ_RES");
+                Assert.Equal(2, W.Get<DataGridView>("dataGridView2").RowCount);
+                Ui.WaitFor(() => Zeit() >= 0 && Zeit() < 2);
+                Assert.Equal(2, W.Get<TabControl>("tcMain").SelectedIndex);
+            });
         }
 
         [Fact]
         public void ClickedTableRowBecomesTheSetpoint()
         {
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Connect(D);
-                    DataGridView Table = W.Get<DataGridView>("dataGridView1");
-                    Table[0, 0].Value = "300.0";
-                    Table[1, 0].Value = "100";
-                    Table.CurrentCell = Table[0, 0];
-                    W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, 0));
-                    Assert.Equal("300.0", W.Text("PS"));
-                    Ui.WaitFor(() => W.Ist() == 300);
-                });
-            }
+                DataGridView Table = W.Get<DataGridView>("dataGridView1");
+                Table[0, 0].Value = "300.0";
+                Table[1, 0].Value = "100";
+                Table.CurrentCell = Table[0, 0];
+                W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("300.0", W.Text("PS"));
+                Ui.WaitFor(() => W.Ist() == 300);
+            });
         }
 
         [Fact]
         public void SequenceRunsTheRowsToTheEndWithProgress()
         {
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Connect(D);
-                    DataGridView Table = W.Get<DataGridView>("dataGridView1");
-                    Table.CurrentCell = Table[0, 0];
-                    W.Click("lInsLine");
-                    Table[0, 0].Value = "100"; Table[1, 0].Value = "100"; Table[2, 0].Value = "1";
-                    Table[0, 1].Value = "200"; Table[1, 1].Value = "100"; Table[2, 1].Value = "1";
-                    Table.CurrentCell = Table[0, 0];
-                    ProgressBar Bar = W.Get<ProgressBar>("pbSoll");
-                    W.Click("lAutoSeq");
-                    Assert.Equal("Stop", W.Text("lAutoSeq"));
-                    Assert.Equal(4, Bar.Maximum);
-                    Ui.WaitFor(() => W.Ist() == 200, 10000);
-                    Ui.WaitFor(() => !W.Form.Auto_mode, 10000);
-                    Assert.Equal(Bar.Maximum, Bar.Value);
-                    Assert.False(Bar.Visible);
-                    Assert.Equal("Auto", W.Text("lAutoSeq"));
-                });
-            }
+                DataGridView Table = W.Get<DataGridView>("dataGridView1");
+                Table.CurrentCell = Table[0, 0];
+                W.Click("lInsLine");
+                Table[0, 0].Value = "100"; Table[1, 0].Value = "100"; Table[2, 0].Value = "1";
+                Table[0, 1].Value = "200"; Table[1, 1].Value = "100"; Table[2, 1].Value = "1";
+                Table.CurrentCell = Table[0, 0];
+                ProgressBar Bar = W.Get<ProgressBar>("pbSoll");
+                W.Click("lAutoSeq");
+                Assert.Equal("Stop", W.Text("lAutoSeq"));
+                Assert.Equal(4, Bar.Maximum);
+                Ui.WaitFor(() => W.Ist() == 200, 10000);
+                Ui.WaitFor(() => !W.Form.Auto_mode, 10000);
+                Assert.Equal(Bar.Maximum, Bar.Value);
+                Assert.False(Bar.Visible);
+                Assert.Equal("Auto", W.Text("lAutoSeq"));
+            });
         }
 
         [Fact]
@@ -179,122 +149,97 @@ namespace KALx00.Tests
         {
             string Csv = Path.Combine(Path.GetTempPath(), "kaltest-log.csv");
             File.Delete(Csv);
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Connect(D);
-                    W.Get<TabControl>("tcMain").SelectedIndex = 1;
-                    DataGridView Log = W.Get<DataGridView>("dataGridView2");
-                    W.Get<CheckBox>("cLog").Checked = true;
-                    Ui.WaitFor(() => Log.RowCount >= 4);
-                    W.Click("lIdel");
-                    Assert.Equal(2, Log.RowCount);
-                    Ui.WaitFor(() => Log.RowCount >= 3);
-                    Ui.Answer(Csv);
-                    W.Click("lLSave");
-                    string[] Lines = File.ReadAllLines(Csv);
-                    Assert.Equal("Setpoint;Pressure;Voltage;Current;Date;Time", Lines[0]);
-                    Assert.StartsWith("hPa;hPa;V;mA", Lines[1]);
-                    Assert.True(Lines.Length >= 3);
-                });
-            }
+                W.Get<TabControl>("tcMain").SelectedIndex = 1;
+                DataGridView Log = W.Get<DataGridView>("dataGridView2");
+                W.Get<CheckBox>("cLog").Checked = true;
+                Ui.WaitFor(() => Log.RowCount >= 4);
+                W.Click("lIdel");
+                Assert.Equal(2, Log.RowCount);
+                Ui.WaitFor(() => Log.RowCount >= 3);
+                Ui.Answer(Csv);
+                W.Click("lLSave");
+                string[] Lines = File.ReadAllLines(Csv);
+                Assert.Equal("Setpoint;Pressure;Voltage;Current;Date;Time", Lines[0]);
+                Assert.StartsWith("hPa;hPa;V;mA", Lines[1]);
+                Assert.True(Lines.Length >= 3);
+            });
         }
 
         [Fact]
         public void UnitKpaConvertsDisplayBoxAndTableButNotTheDeviceSetpoint()
         {
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Connect(D);
-                    W.Get<DataGridView>("dataGridView1")[0, 0].Value = "250.0";
-                    W.Setpoint("100");
-                    Ui.WaitFor(() => W.Ist() == 100);
-                    ComboBox Einheit = W.Get<ComboBox>("Einheit");
-                    Einheit.SelectedIndex = 0;
-                    W.Call("Einheit_SelectedIndexChanged", Einheit, EventArgs.Empty);
-                    Assert.Equal("10.0", W.Text("PS"));
-                    Assert.Equal("Setpoint [kPa]", W.Text("lPS"));
-                    Assert.Equal("25.0", W.Get<DataGridView>("dataGridView1")[0, 0].Value);
-                    Ui.WaitFor(() => W.Ist() == 10 && W.Text("lIstUnit") == "kPa");
-                    Assert.True(W.Form.Port.ReadParameter("PS"));
-                    Assert.Equal(100, W.Form.Port.Parameter.Get("PS").DeviceValue);
-                    Assert.Equal("0", W.Form.Port.Parameter.GetValue("Einheit"));
-                });
-            }
+                W.Get<DataGridView>("dataGridView1")[0, 0].Value = "250.0";
+                W.Setpoint("100");
+                Ui.WaitFor(() => W.Ist() == 100);
+                ComboBox Einheit = W.Get<ComboBox>("Einheit");
+                Einheit.SelectedIndex = 0;
+                W.Call("Einheit_SelectedIndexChanged", Einheit, EventArgs.Empty);
+                Assert.Equal("10.0", W.Text("PS"));
+                Assert.Equal("Setpoint [kPa]", W.Text("lPS"));
+                Assert.Equal("25.0", W.Get<DataGridView>("dataGridView1")[0, 0].Value);
+                Ui.WaitFor(() => W.Ist() == 10 && W.Text("lIstUnit") == "kPa");
+                Assert.True(W.Form.Port.ReadParameter("PS"));
+                Assert.Equal(100, W.Form.Port.Parameter.Get("PS").DeviceValue);
+                Assert.Equal("0", W.Form.Port.Parameter.GetValue("Einheit"));
+            });
         }
 
         [Fact]
         public void SettingsPanelWritesReachTheDeviceAndStore()
         {
-            using (Device D = new Device())
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Connect(D);
-                    W.Get<CheckBox>("chkNull").Checked = true;
-                    W.Get<ComboBox>("cbPD").SelectedIndex = 3;
-                    W.Get<ComboBox>("P2").SelectedIndex = 2;
-                    W.Click("bSTOS");
-                    Assert.Equal(parameterError.None, W.Form.Port.Error);
-                    W.Click("bConnect");
+                W.Get<CheckBox>("chkNull").Checked = true;
+                W.Get<ComboBox>("cbPD").SelectedIndex = 3;
+                W.Get<ComboBox>("P2").SelectedIndex = 2;
+                W.Click("bSTOS");
+                Assert.Equal(parameterError.None, W.Form.Port.Error);
+                W.Click("bConnect");
 
-                    clsHWserial Link = new clsHWserial();
-                    foreach (string Key in new[] { "PZ", "PD", "P2" })
-                    {
-                        Link.Parameter.Add(Key, "?" + Key, "", Key, dataType.UInt, scaleType.None, false, 0, 0, false, false, false);
-                    }
-                    Assert.True(Link.Init(D.Path, 950, 1500, 17));
-                    Assert.True(Link.ReadAllParameter(false));
-                    Link.DeInit();
-                    Assert.Equal(new[] { "1", "3", "2" }, new[] { Link.Parameter.GetValue("PZ"), Link.Parameter.GetValue("PD"), Link.Parameter.GetValue("P2") });
-                });
-            }
+                clsHWserial Link = new clsHWserial();
+                foreach (string Key in new[] { "PZ", "PD", "P2" })
+                {
+                    Link.Parameter.Add(Key, "?" + Key, "", Key, dataType.UInt, scaleType.None, false, 0, 0, false, false, false);
+                }
+                Assert.True(Link.Init(D.Path, 950, 1500, 17));
+                Assert.True(Link.ReadAllParameter(false));
+                Link.DeInit();
+                Assert.Equal(new[] { "1", "3", "2" }, new[] { Link.Parameter.GetValue("PZ"), Link.Parameter.GetValue("PD"), Link.Parameter.GetValue("P2") });
+            });
         }
 
         [Fact]
         public void RevisionUpTo26HidesVoltageCurrentBatteryAndRow2UntilDisconnect()
         {
-            using (Device D = new Device("--rev 2.6"))
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    string[] Parts = { "cUMess", "cIMess", "P2", "lcb2Line", "bActS", "lACTS" };
-                    W.Connect(D);
-                    foreach (string Name in Parts) { Assert.False(W.Get<Control>(Name).Visible, Name); }
-                    Assert.Equal(-1, W.Form.Port.Parameter.GetIndex("IV"));
-                    Ui.Pump(1500);
-                    Assert.Equal(parameterError.None, W.Form.Port.Error);
-                    W.Click("bConnect");
-                    foreach (string Name in Parts) { Assert.True(W.Get<Control>(Name).Visible, Name); }
-                });
-            }
+                string[] Parts = { "cUMess", "cIMess", "P2", "lcb2Line", "bActS", "lACTS" };
+                foreach (string Name in Parts) { Assert.False(W.Get<Control>(Name).Visible, Name); }
+                Assert.Equal(-1, W.Form.Port.Parameter.GetIndex("IV"));
+                Ui.Pump(1500);
+                Assert.Equal(parameterError.None, W.Form.Port.Error);
+                W.Click("bConnect");
+                foreach (string Name in Parts) { Assert.True(W.Get<Control>(Name).Visible, Name); }
+            }, "--rev 2.6");
         }
-    
+
         [Theory]
         [InlineData("3.7", true)]
         [InlineData("0", false)]
         public void BatteryChargeShowsOnlyWithChargeAndVoltage(string volts, bool shown)
         {
-            using (Device D = new Device("--charge 80 --battery " + volts))
+            Window.Connected((W, D) =>
             {
-                Ui.Run(() =>
-                {
-                    Window W = new Window();
-                    W.Get<CheckBox>("cUMess").Checked = true;
-                    W.Connect(D);
-                    Ui.Pump(2500);
-                    Assert.Equal(shown, W.Get<Label>("Ladung").Visible);
-                    Assert.Equal(shown, W.Get<Label>("lAkku").Visible);
-                    if (shown) { Assert.Equal("charge:88.0%", W.Text("Ladung")); }
-                });
-            }
+                W.Get<CheckBox>("cUMess").Checked = true;
+                Ui.Pump(2500);
+                Assert.Equal(shown, W.Get<Label>("Ladung").Visible);
+                Assert.Equal(shown, W.Get<Label>("lAkku").Visible);
+                if (shown) { Assert.Equal("charge:88.0%", W.Text("Ladung")); }
+            }, "--charge 80 --battery " + volts);
         }
     }
 }

@@ -193,6 +193,22 @@ namespace KALx00.Tests
             Ui.Pump(50);
         }
 
+        /// <summary>
+        /// Runs body on a new window connected to a new stand-in started with args.
+        /// </summary>
+        public static void Connected(Action<Window, Device> body, string args = "")
+        {
+            using (Device D = new Device(args))
+            {
+                Ui.Run(() =>
+                {
+                    Window W = new Window();
+                    W.Connect(D);
+                    body(W, D);
+                });
+            }
+        }
+
         public void Connect(Device device)
         {
             Settings.Default.ComPort = device.Path;
