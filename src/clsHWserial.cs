@@ -64,7 +64,7 @@ namespace KALx00
         public void DeInit()
         {
             Stop = true;
-            if (Zyklus != null && Zyklus != Thread.CurrentThread) { Zyklus.Join(); }
+            if (Zyklus != null) { Zyklus.Join(); }
             Zyklus = null;
             lock (Sperre)
             {

@@ -52,7 +52,7 @@ namespace KALx00
         public string GetText(string key)
         {
             Eintrag E;
-            if (!Tabelle.TryGetValue(key, out E) || (int)CurrentLang >= E.Texte.Length) { return ""; }
+            if (!Tabelle.TryGetValue(key, out E)) { return ""; }
             string S = E.Texte[(int)CurrentLang];
             if (E.Skala == scaleType.D && S != "")
             {
