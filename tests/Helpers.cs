@@ -72,7 +72,7 @@ namespace KALx00.Tests
         /// <summary>
         /// Answers the next modal dialog or message box from a timer while the code under test
         /// waits in it: a file dialog gets the path typed into its name box and its accept
-        /// button pressed; a message box is closed and its text kept in Shown.
+        /// button pressed; a message box is closed.
         /// </summary>
         public static void Answer(string path)
         {
@@ -82,15 +82,12 @@ namespace KALx00.Tests
                 Form Dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(F => !(F is fMain) && F.Visible);
                 if (Dialog == null) { return; }
                 T.Stop();
-                if (path == null) { Shown = Dialog.Controls.Cast<Control>().Select(C => C.Text).FirstOrDefault(S => S != "") ?? ""; Dialog.Close(); return; }
-                Control Name = Descendants(Dialog).First(C => C is ComboBox && ((ComboBox)C).DropDownStyle == ComboBoxStyle.DropDown);
-                Name.Text = path;
-                Descendants(Dialog).OfType<Button>().First(B => B == Dialog.AcceptButton).PerformClick();
+                if (path == null) { Dialog.Close(); return; }
+                Descendants(Dialog).First(C => C is ComboBox && ((ComboBox)C).DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Dialog.AcceptButton.PerformClick();
             };
             T.Start();
         }
-
-        public static string Shown = "";
 
         public static IEnumerable<Control> Descendants(Control Parent)
         {
