@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.IO;
 using System.IO.Ports;
 using System.Threading;
 
@@ -159,7 +158,7 @@ namespace KALx00
             }
             else
             {
-                P.Value = Parameter.FormatP((D * Parameter.GetScale(P)).ToString(CultureInfo.CurrentCulture));
+                Parameter.SetStringValueFromDouble(P);
             }
             return parameterError.None;
         }

@@ -213,7 +213,7 @@ namespace KALx00
             if (P != null) { SetStringValueFromDouble(P); }
         }
 
-        private void SetStringValueFromDouble(clsParameterEintrag P)
+        public void SetStringValueFromDouble(clsParameterEintrag P)
         {
             if (P.scaleType != scaleType.None && P.dataType != dataType.String)
             {
