@@ -606,6 +606,9 @@ namespace KALx00
             dataGridView1.DataSource = xmlData.DataSet;
             xmlData.DataSet.Tables.ToString();
             dataGridView1.DataMember = "Daten";
+            // New rows start with % and Zeit 0 as dataGridView1_RowsAdded writes them, since Mono
+            // raises no RowsAdded for rows of the bound table.
+            for (int i = 1; i < 3; i++) { xmlData.DataSet.Tables[0].Columns[i].DefaultValue = "0"; }
 
             // unten stehenden Parameter gelten nur für die Anzeige und werden nicht ausgelesen
             try { Einheit.Text = dataGridView1[3, 0].Value.ToString(); dataGridView1.Columns[3].Visible = false; }
@@ -1202,7 +1205,7 @@ namespace KALx00
                         {
                             // Precision may have changed with PB, so the pressure column is
                             // reformatted. Rows.Count - 1 skips the placeholder row.
-                            dataGridView1[0, i].Value = Port.Parameter.FormatP(Convert.ToString(dataGridView1[0, i].Value));
+                            if (dataGridView1[0, i].Value != null) { dataGridView1[0, i].Value = Port.Parameter.FormatP(Convert.ToString(dataGridView1[0, i].Value)); }
                         }
 
                         RefreshObjects(this);
@@ -1332,7 +1335,7 @@ namespace KALx00
                         NEWROW++;
                         if (NEWROW < dataGridView1.Rows.Count - 1)
                         {
-                            S = dataGridView1.Rows[NEWROW].Cells[0].Value.ToString();
+                            S = Convert.ToString(dataGridView1.Rows[NEWROW].Cells[0].Value);
                             if (S != "")
                             {
                                 PS.Text = S;
@@ -1799,7 +1802,7 @@ namespace KALx00
                     Port.WriteParameter("PS");
                 }
                 // Prozent
-                S = dataGridView1.Rows[e.RowIndex].Cells[1].Value.ToString();
+                S = Convert.ToString(dataGridView1.Rows[e.RowIndex].Cells[1].Value);
                 if (S != "")
                 {
                     PP.Value = Convert.ToDecimal(dataGridView1.Rows[e.RowIndex].Cells[1].Value);
@@ -1827,6 +1830,7 @@ namespace KALx00
             // Zeitbalken zurücksetzen
             Int16 TotalTime = 0;
 
+            if (!Auto_mode && dataGridView1.CurrentRow == null) { return; }
             if (!Auto_mode)
             {
                 I = Convert.ToInt16(dataGridView1.CurrentRow.Index.ToString());
@@ -1836,7 +1840,7 @@ namespace KALx00
                    // The progress bar maximum is the sum of (Zeit + 1) over the selected row and
                    // every row below it. For example, rows of 10 and 20 give 11 + 21 = 32. Rows
                    // with an empty Zeit are not counted. The total is held in an Int16.
-                   if (dataGridView1.Rows[T].Cells[2].Value.ToString() != "")
+                   if (Convert.ToString(dataGridView1.Rows[T].Cells[2].Value) != "")
                     {
                         TotalTime = (Int16)(TotalTime + Convert.ToInt16(dataGridView1.Rows[T].Cells[2].Value));
                         TotalTime++;
@@ -1923,6 +1927,7 @@ namespace KALx00
                 {
                     dataGridView1[J, I].Value = Port.Parameter.FormatP(dataGridView1[J, I].Value.ToString());
                 }
+                (dataGridView1.Rows[I].DataBoundItem as DataRowView)?.EndEdit();
                 dataGridView1.Refresh();
                 dataGridView1.ReadOnly = true;
             }
@@ -1937,12 +1942,17 @@ namespace KALx00
             try
             {
                 Int16 I = (Int16)dataGridView1.CurrentRow.Index;
-                if (I == 0)
+                if (I == 0 && (Int16)dataGridView1.RowCount > 2)
                 {
                     dataGridView1[3, I + 1].Value = dataGridView1[3, I].Value;
                 }
                 if ((Int16)dataGridView1.RowCount > 2)
-                    dataGridView1.Rows.RemoveAt(I);
+                {
+                    // Mono would move the current cell of a removed last row onto the new-row line
+                    // and add a row there, so the row above takes it first, as on Windows.
+                    if (I == dataGridView1.RowCount - 2) { dataGridView1.CurrentCell = dataGridView1[0, I - 1]; }
+                    xmlData.DataSet.Tables[0].Rows.RemoveAt(I);
+                }
                 else
                 {
                     if (I == 0)
@@ -1996,10 +2006,12 @@ namespace KALx00
         {
             try
             {
-                // RowCount > 2 keeps the unit row and the new-row placeholder.
+                // Without a current cell, Mono does not move it onto the new-row line and add a row
+                // there. RowCount > 2 keeps the unit row and the new-row placeholder.
+                dataGridView2.CurrentCell = null;
                 while ((Int16)dataGridView2.RowCount > 2)
                 {
-                    dataGridView2.Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
+                    xmlData2.DataSet.Tables[0].Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
                 }
             }
             catch { }
@@ -2021,9 +2033,10 @@ namespace KALx00
             {
                 try
                 {
+                    dataGridView2.CurrentCell = null;
                     while ((Int16)dataGridView2.RowCount > 2)
                     {
-                        dataGridView2.Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
+                        xmlData2.DataSet.Tables[0].Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
                     }
                 }
                 catch { }
@@ -2150,7 +2163,7 @@ namespace KALx00
         }
 
         /// <summary>
-        /// Clears the table down to the placeholder, then reads the file into the same DataSet. The
+        /// Reads the file into the same DataSet, then removes the rows that were there before. The
         /// unit is taken from the file and selected in Einheit without converting any value. Any
         /// exception ends the load silently.
         /// </summary>
@@ -2164,16 +2177,19 @@ namespace KALx00
             {
                 try
                 {
+                    // The old rows go after the new ones are read: Mono's grid loses step with a
+                    // bound table that runs empty.
+                    int Old = xmlData.DataSet.Tables[0].Rows.Count;
+                    xmlData.DataSet.ReadXml(openFileDialog1.FileName);
                     try
                     {
-                        while ((Int16)dataGridView1.RowCount > 1)
+                        while (Old-- > 0)
                         {
-                            dataGridView1.Rows.RemoveAt((Int16)dataGridView1.RowCount - 2);
+                            xmlData.DataSet.Tables[0].Rows.RemoveAt(0);
                         }
                     }
                     catch { }
 
-                    xmlData.DataSet.ReadXml(openFileDialog1.FileName);
                     dataGridView1.DataSource = xmlData.DataSet;
                     dataGridView1.DataMember = "Daten";
                     dataGridView1.Refresh();
@@ -2252,7 +2268,7 @@ namespace KALx00
         {
             for (Int16 I = 0; I <= Convert.ToInt16(dataGridView1.RowCount - 2); I++)
             {
-                dataGridView1[0, I].Value = Port.Parameter.FormatP(dataGridView1[0, I].Value.ToString());
+                if (dataGridView1[0, I].Value != null) { dataGridView1[0, I].Value = Port.Parameter.FormatP(dataGridView1[0, I].Value.ToString()); }
             }
         }
 
@@ -2264,6 +2280,7 @@ namespace KALx00
         private void lInsLine_Click(object sender, EventArgs e)
         {
             int i = 0;
+            if (dataGridView1.CurrentRow == null) { return; }
             DataSet dst = (DataSet)dataGridView1.DataSource;
             DataTable dbt = dst.Tables[0];
             DataRow dbr = dbt.NewRow();
@@ -2294,9 +2311,10 @@ namespace KALx00
                 while (T_Ref_Aktiv) { Application.DoEvents(); }
                 try
                 {
+                    dataGridView2.CurrentCell = null;
                     while ((Int16)dataGridView2.RowCount > 2)
                     {
-                        dataGridView2.Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
+                        xmlData2.DataSet.Tables[0].Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
                     }
                 }
                 catch { }

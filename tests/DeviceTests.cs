@@ -1,8 +1,11 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace KALx00.Tests
@@ -101,6 +104,7 @@ namespace KALx00.Tests
                 Ui.WaitFor(() => W.Get<DataGridView>("dataGridView2").RowCount >= 4);
                 W.Click("IZ_RES");
                 Assert.Equal(2, W.Get<DataGridView>("dataGridView2").RowCount);
+                Assert.Single(((DataSet)W.Get<DataGridView>("dataGridView2").DataSource).Tables[0].Rows);
                 Ui.WaitFor(() => Zeit() >= 0 && Zeit() < 2);
                 Assert.Equal(2, W.Get<TabControl>("tcMain").SelectedIndex);
             });
@@ -118,6 +122,41 @@ namespace KALx00.Tests
                 W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, 0));
                 Assert.Equal("300.0", W.Text("PS"));
                 Ui.WaitFor(() => W.Ist() == 300);
+            });
+        }
+
+        [Fact]
+        public void RowTypedIntoTheNewRowLineGetsZerosAndReconnectInsertAndAutoRun()
+        {
+            Window.Connected((W, D) =>
+            {
+                DataGridView Table = W.Get<DataGridView>("dataGridView1");
+                W.Edit(Table.RowCount - 1, 0, "50", Keys.Enter);
+                Func<DataGridViewRow> Fifty = () => Table.Rows.Cast<DataGridViewRow>().Single(R => Convert.ToString(R.Cells[0].Value).StartsWith("50"));
+                Assert.Equal(new object[] { "0", "0" }, new[] { Fifty().Cells[1].Value, Fifty().Cells[2].Value });
+                W.Click("bConnect");
+                W.Click("bConnect");
+                Assert.True(W.Form.Port.InitOK);
+                Table.CurrentCell = Table[0, 0];
+                W.Click("lInsLine");
+                W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, Table.RowCount - 2));
+                Table.CurrentCell = Table[0, Fifty().Index];
+                W.Click("lAutoSeq");
+                Assert.True(W.Form.Auto_mode);
+                Ui.WaitFor(() => !W.Form.Auto_mode, 10000);
+            });
+        }
+
+        [Fact]
+        public void TabOutOfTheLastCellLeavesInsertAndAutoIdle()
+        {
+            Window.Connected((W, D) =>
+            {
+                W.Edit(0, 2, "5", Keys.Tab);
+                W.Click("lInsLine");
+                W.Click("lAutoSeq");
+                Assert.Equal(2, W.Get<DataGridView>("dataGridView1").RowCount);
+                Assert.False(W.Form.Auto_mode);
             });
         }
 
@@ -145,25 +184,34 @@ namespace KALx00.Tests
         }
 
         [Fact]
-        public void LogRecordsRowsClearsAndSavesCsv()
+        public void LogRecordsRowsClearsAndSavesCsvAndXml()
         {
             string Csv = Path.Combine(Path.GetTempPath(), "kaltest-log.csv");
+            string Xml = Path.Combine(Path.GetTempPath(), "kaltest-log2.xml");
             File.Delete(Csv);
+            File.Delete(Xml);
             Window.Connected((W, D) =>
             {
                 W.Get<TabControl>("tcMain").SelectedIndex = 1;
                 DataGridView Log = W.Get<DataGridView>("dataGridView2");
                 W.Get<CheckBox>("cLog").Checked = true;
                 Ui.WaitFor(() => Log.RowCount >= 4);
+                Log.CurrentCell = Log[0, Log.RowCount - 2];
                 W.Click("lIdel");
                 Assert.Equal(2, Log.RowCount);
-                Ui.WaitFor(() => Log.RowCount >= 3);
+                Ui.WaitFor(() => Log.RowCount >= 4);
+                W.Get<CheckBox>("cLog").Checked = false;
                 Ui.Answer(Csv);
                 W.Click("lLSave");
+                Ui.Answer(Xml);
+                W.Click("lSaveXML");
                 string[] Lines = File.ReadAllLines(Csv);
                 Assert.Equal("Setpoint;Pressure;Voltage;Current;Date;Time", Lines[0]);
                 Assert.StartsWith("hPa;hPa;V;mA", Lines[1]);
-                Assert.True(Lines.Length >= 3);
+                Assert.Equal(Log.RowCount, Lines.Length);
+                Assert.Equal(Log.RowCount - 1, XDocument.Load(Xml).Descendants("Istdaten").Count());
+                W.Get<CheckBox>("cLog").Checked = true;
+                Assert.Single(((DataSet)Log.DataSource).Tables[0].Rows);
             });
         }
 

@@ -214,6 +214,19 @@ namespace KALx00.Tests
         }
 
         /// <summary>
+        /// Double-clicks a cell of the setpoint table, types text into it and presses key.
+        /// </summary>
+        public void Edit(int row, int column, string text, Keys key)
+        {
+            DataGridView Table = Get<DataGridView>("dataGridView1");
+            Table.CurrentCell = Table[column, row];
+            Call("dataGridView1_CellDoubleClick", Table, new DataGridViewCellEventArgs(column, row));
+            Table.EditingControl.Text = text;
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Table, new object[] { key });
+            Ui.Pump(50);
+        }
+
+        /// <summary>
         /// Types a setpoint into PS and presses Enter.
         /// </summary>
         public void Setpoint(string text)

@@ -1,5 +1,7 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace KALx00.Tests
@@ -38,6 +40,65 @@ namespace KALx00.Tests
                 Assert.Contains("<Druck>0.00</Druck>", Saved);
                 Assert.Contains("<Druck>7.00</Druck>", Saved);
             });
+        }
+
+        [Fact]
+        public void DeletedRowsLeaveTheTableAndOpenReplacesIt()
+        {
+            string Xml = Path.Combine(Path.GetTempPath(), "kaltest-rows.xml");
+            string Other = Path.Combine(Path.GetTempPath(), "kaltest-other.xml");
+            File.WriteAllText(Other, "<?xml version=\"1.0\" standalone=\"yes\"?><Benutzer_Table><Daten><Druck>500</Druck><Prozent>0</Prozent><Zeit>0</Zeit><Einheit>hPa</Einheit></Daten>"
+                                   + "<Daten><Druck>600</Druck><Prozent>0</Prozent><Zeit>0</Zeit><Einheit /></Daten></Benutzer_Table>");
+            Ui.Run(() =>
+            {
+                Window W = new Window();
+                DataGridView Table = W.Get<DataGridView>("dataGridView1");
+                Table.CurrentCell = Table[0, 0];
+                W.Click("lInsLine");
+                W.Click("lInsLine");
+                Table[0, 0].Value = "100"; Table[0, 1].Value = "200"; Table[0, 2].Value = "300";
+                Table.CurrentCell = Table[0, 1];
+                W.Click("lDelLine");
+                Assert.Equal(new[] { "100", "300" }, Saved(W, Xml));
+                W.Click("lInsLine");
+                Ui.Answer(Other);
+                W.Click("lSLoad");
+                Assert.Equal(new[] { "500", "600" }, Saved(W, Xml));
+                Table.CurrentCell = Table[0, 1];
+                W.Click("lDelLine");
+                Assert.Equal(new[] { "500" }, Saved(W, Xml));
+                W.Click("lDelLine");
+                Assert.Equal(new[] { "0" }, Saved(W, Xml));
+                Assert.Equal("hPa", Table[3, 0].Value);
+                W.Form.Close();
+                Assert.Equal(new[] { "0" }, Pressures(Path.Combine(Application.StartupPath, "KAL_user.xml")));
+            });
+        }
+
+        [Fact]
+        public void ReturnKeepsTheEditOfTheLastRow()
+        {
+            Ui.Run(() =>
+            {
+                Window W = new Window();
+                W.Edit(0, 0, "100", Keys.Enter);
+                Assert.Equal("100.00", W.Get<DataGridView>("dataGridView1")[0, 0].Value);
+                W.Form.Close();
+                Assert.Equal("100.00", Pressures(Path.Combine(Application.StartupPath, "KAL_user.xml"))[0]);
+            });
+        }
+
+        static string[] Saved(Window W, string path)
+        {
+            File.Delete(path);
+            Ui.Answer(path);
+            W.Click("lSSave");
+            return Pressures(path);
+        }
+
+        static string[] Pressures(string path)
+        {
+            return XDocument.Load(path).Descendants("Druck").Select(E => E.Value).ToArray();
         }
 
         [Fact]
