@@ -2353,19 +2353,31 @@ namespace KALx00
 
         private void llLinkPELDEZA_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.maker.example");
+            OpenDocument("http://www.maker.example");
         }
 
         private void tsmiHelp_Click(object sender, EventArgs e)
         {
             try
             {
-                System.Diagnostics.Process.Start(Path.GetDirectoryName(Application.ExecutablePath) + @"\Help.html");
+                OpenDocument(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Help.html"));
             }
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message);
             }
+        }
+
+        /// <summary>
+        /// Opens a document or URL with its program. Mono's Process.Start on a document never
+        /// starts xdg-open, so on Unix xdg-open is started with it.
+        /// </summary>
+        private static void OpenDocument(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
+            else
+                System.Diagnostics.Process.Start(target);
         }
 
         private void tsmiVersionSoftware_Click(object sender, EventArgs e)

@@ -72,9 +72,9 @@ namespace KALx00.Tests
         /// <summary>
         /// Answers the next modal dialog or message box from a timer while the code under test
         /// waits in it: a file dialog gets the path typed into its name box and its accept
-        /// button pressed; a message box is closed.
+        /// button pressed; a message box is closed. Disposing the timer ends the wait.
         /// </summary>
-        public static void Answer(string path)
+        public static System.Windows.Forms.Timer Answer(string path)
         {
             System.Windows.Forms.Timer T = new System.Windows.Forms.Timer { Interval = 200 };
             T.Tick += (s, e) =>
@@ -87,6 +87,7 @@ namespace KALx00.Tests
                 Dialog.AcceptButton.PerformClick();
             };
             T.Start();
+            return T;
         }
 
         public static IEnumerable<Control> Descendants(Control Parent)

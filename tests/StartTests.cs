@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -58,6 +60,31 @@ namespace KALx00.Tests
                 Assert.Equal("Pression réf. [hPa]", W.Text("lPS"));
                 Assert.Equal("12,50", W.Form.Port.Parameter.FormatP("12.5"));
             });
+        }
+
+        [Fact]
+        public void HelpAndWebLinkAreHandedToXdgOpen()
+        {
+            string Bin = Path.Combine(Path.GetTempPath(), "kaltest-bin");
+            string Opened = Path.Combine(Bin, "opened");
+            Directory.CreateDirectory(Bin);
+            File.Delete(Opened);
+            File.WriteAllText(Path.Combine(Bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + Opened + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(Bin, "xdg-open")).WaitForExit();
+            string Search = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Bin + ":" + Search);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Window W = new Window();
+                    using (Ui.Answer(null)) { W.Item("tsmiHelp").PerformClick(); }
+                    W.Call("llLinkPELDEZA_LinkClicked", W.Form, null);
+                    Ui.WaitFor(() => File.Exists(Opened) && File.ReadAllLines(Opened).Length == 2);
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", Search); }
+            Assert.Equal(new[] { Path.Combine(Application.StartupPath, "Help.html"), "http://www.maker.example" }, File.ReadAllLines(Opened));
         }
 
         [Fact]
