@@ -1927,6 +1927,7 @@ namespace KALx00
                 {
                     dataGridView1[J, I].Value = Port.Parameter.FormatP(dataGridView1[J, I].Value.ToString());
                 }
+                // The row's edit is committed here: Mono drops it when Return moves onto the new-row line.
                 (dataGridView1.Rows[I].DataBoundItem as DataRowView)?.EndEdit();
                 dataGridView1.Refresh();
                 dataGridView1.ReadOnly = true;
