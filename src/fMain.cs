@@ -2204,6 +2204,11 @@ namespace KALx00
                     Port.Parameter.SetValue("Einheit", Convert.ToString(i));
                     lIstUnit.Text = Einheit.Items[Convert.ToInt32(Port.Parameter.GetValue("Einheit"))].ToString();
                     Language.UnitD = (unitD)Einheit.SelectedIndex;
+                    // The pressure entries switch to the file's unit as in Einheit_SelectedIndexChanged.
+                    Port.Parameter.SetAllDoubleValues();
+                    Port.Parameter.SetScaleUnit(scaleType.D, (object)Language.UnitD);
+                    Port.Parameter.SetStringValuesFromDouble();
+                    RefreshObject(PS);
                     Port.WriteParameter("Einheit");
                     RefreshObject(lPS); // korrekte Anzeige von Unit-Änderung
                     RefreshObject(lHLim);

@@ -237,6 +237,29 @@ namespace KALx00.Tests
         }
 
         [Fact]
+        public void OpenOfATableInKpaScalesTheSetpointAndTheClickedRowInKpa()
+        {
+            string Kpa = Path.Combine(Path.GetTempPath(), "kaltest-kpa.xml");
+            File.WriteAllText(Kpa, "<?xml version=\"1.0\" standalone=\"yes\"?><Benutzer_Table><Daten><Druck>50</Druck><Prozent>20</Prozent><Zeit>1</Zeit><Einheit>kPa</Einheit></Daten>"
+                                 + "<Daten><Druck>70</Druck><Prozent>30</Prozent><Zeit>1</Zeit><Einheit /></Daten></Benutzer_Table>");
+            Window.Connected((W, D) =>
+            {
+                W.Setpoint("100");
+                Ui.WaitFor(() => W.Ist() == 100);
+                Ui.Answer(Kpa);
+                W.Click("lSLoad");
+                Assert.Equal("10.0", W.Text("PS"));
+                Ui.WaitFor(() => W.Ist() == 10);
+                DataGridView Table = W.Get<DataGridView>("dataGridView1");
+                Table.CurrentCell = Table[0, 1];
+                W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, 1));
+                Ui.WaitFor(() => W.Ist() == 21);
+                Assert.True(W.Form.Port.ReadParameter("PS"));
+                Assert.Equal(700, W.Form.Port.Parameter.Get("PS").DeviceValue);
+            });
+        }
+
+        [Fact]
         public void SettingsPanelWritesReachTheDeviceAndStore()
         {
             Window.Connected((W, D) =>
