@@ -1622,7 +1622,8 @@ namespace KALx00
                     // A cell that does not parse as a number keeps its text.
                     try
                     {
-                        double tmp = Convert.ToDouble(dataGridView1[0, I].Value);
+                        // The cell may hold the number in an earlier language's format.
+                        double tmp = Convert.ToDouble(Convert.ToString(dataGridView1[0, I].Value).Replace(".", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator).Replace(",", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator));
                         tmp = tmp * facNew;
                         dataGridView1[0, I].Value = Port.Parameter.FormatP(tmp.ToString());
                     }

@@ -260,6 +260,29 @@ namespace KALx00.Tests
         }
 
         [Fact]
+        public void UnitChangeAfterALanguageChangeReadsTheTableInEitherFormat()
+        {
+            Window.Connected((W, D) =>
+            {
+                DataGridView Table = W.Get<DataGridView>("dataGridView1");
+                ComboBox Einheit = W.Get<ComboBox>("Einheit");
+                Table[0, 0].Value = "100.0";
+                ((ToolStripMenuItem)W.Item("tsmiLangD")).PerformClick();
+                Einheit.SelectedIndex = 0;
+                W.Call("Einheit_SelectedIndexChanged", Einheit, EventArgs.Empty);
+                Assert.Equal("10,0", Table[0, 0].Value);
+                ((ToolStripMenuItem)W.Item("tsmiLangE")).PerformClick();
+                Einheit.SelectedIndex = 2;
+                W.Call("Einheit_SelectedIndexChanged", Einheit, EventArgs.Empty);
+                Assert.Equal("100.0", Table[0, 0].Value);
+                Table.CurrentCell = Table[0, 0];
+                W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, 0));
+                Assert.True(W.Form.Port.ReadParameter("PS"));
+                Assert.Equal(100, W.Form.Port.Parameter.Get("PS").DeviceValue);
+            });
+        }
+
+        [Fact]
         public void SettingsPanelWritesReachTheDeviceAndStore()
         {
             Window.Connected((W, D) =>
