@@ -2073,6 +2073,9 @@ namespace KALx00
             dataGridView2.DataSource = dst;
             string P = "";
             P = PS.Text;
+            // A box that holds no number records the setpoint last taken by the PS entry.
+            double Sent;
+            if (!clsParameter.TryParse(P, out Sent)) { P = Port.Parameter.GetValue("PS"); }
             // Both '.' and ',' become the current culture's separator, so PS parses whichever was
             // typed.
             P = P.Replace(".", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);

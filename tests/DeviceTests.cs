@@ -283,6 +283,25 @@ namespace KALx00.Tests
         }
 
         [Fact]
+        public void LogWhileTheSetpointBoxHoldsNoNumberRecordsTheLastSetpoint()
+        {
+            Window.Connected((W, D) =>
+            {
+                W.Setpoint("200");
+                W.Get<TabControl>("tcMain").SelectedIndex = 1;
+                DataGridView Log = W.Get<DataGridView>("dataGridView2");
+                W.Get<TextBox>("PS").Text = "";
+                W.Get<CheckBox>("cLog").Checked = true;
+                Ui.WaitFor(() => Log.RowCount >= 4);
+                W.Setpoint("300");
+                int Rows = Log.RowCount;
+                Ui.WaitFor(() => Log.RowCount > Rows + 1);
+                Assert.Equal("200.0", Log[0, 1].Value);
+                Assert.Equal("300.0", Log[0, Log.RowCount - 2].Value);
+            });
+        }
+
+        [Fact]
         public void SettingsPanelWritesReachTheDeviceAndStore()
         {
             Window.Connected((W, D) =>
