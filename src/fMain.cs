@@ -1968,6 +1968,15 @@ namespace KALx00
             catch { }
         }
 
+        /// <summary>
+        /// The Delete key deletes the current row by the rule of the delete button. The grid's own
+        /// deletion is off (AllowUserToDeleteRows): it would take row 0's unit with it.
+        /// </summary>
+        private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete) { lDelLine_Click(sender, e); }
+        }
+
         private void cUMess_CheckedChanged(object sender, EventArgs e)
         {
             if (cUMess.Checked)

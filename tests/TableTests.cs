@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -85,6 +86,29 @@ namespace KALx00.Tests
                 Assert.Equal("100.00", W.Get<DataGridView>("dataGridView1")[0, 0].Value);
                 W.Form.Close();
                 Assert.Equal("100.00", Pressures(Path.Combine(Application.StartupPath, "KAL_user.xml"))[0]);
+            });
+        }
+
+        [Fact]
+        public void DeleteKeyOnTheFirstRowKeepsTheUnitForTheNextStart()
+        {
+            Ui.Run(() =>
+            {
+                Window W = new Window();
+                DataGridView Table = W.Get<DataGridView>("dataGridView1");
+                Table.CurrentCell = Table[0, 0];
+                W.Click("lInsLine");
+                Table[0, 0].Value = "100"; Table[0, 1].Value = "200";
+                Table.CurrentCell = Table[0, 0];
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Table, new object[] { new KeyEventArgs(Keys.Delete) });
+                Assert.Equal(2, Table.RowCount);
+                W.Form.Close();
+                string User = Path.Combine(Application.StartupPath, "KAL_user.xml");
+                Assert.Equal(new[] { "200" }, Pressures(User));
+                Assert.Equal("hPa", XDocument.Load(User).Descendants("Einheit").Single().Value);
+                W = new Window(false);
+                Assert.Equal("200", W.Get<DataGridView>("dataGridView1")[0, 0].Value);
+                Assert.Equal("Setpoint [hPa]", W.Text("lPS"));
             });
         }
 
