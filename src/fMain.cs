@@ -1795,7 +1795,7 @@ namespace KALx00
             if (e.ColumnIndex == 0)
             {
                 // Solldruck
-                S = dataGridView1.CurrentCell.Value.ToString();
+                S = Convert.ToString(dataGridView1.CurrentCell.Value);
                 if (S != "")
                 {
                     PS.Text = S;
@@ -1852,7 +1852,7 @@ namespace KALx00
                 pbSoll.Step = 1;
                 pbSoll.Value = 0;
                 pbSoll.Visible = true;
-                S = dataGridView1.Rows[I].Cells[0].Value.ToString();
+                S = Convert.ToString(dataGridView1.Rows[I].Cells[0].Value);
                 if (S != "")
                 {
                     PS.Text = S;
@@ -2347,8 +2347,34 @@ namespace KALx00
             Port.WriteParameter("ModusTest");
         }
 
+        /// <summary>
+        /// Mono's grid adds a row of its own to the table whenever the new-row line becomes
+        /// current, and its cells then take no value. Mono's flag for a row being added keeps it
+        /// from doing so; a double-click on the line adds the row instead. .NET has no such field,
+        /// so nothing here runs there. Mono cancels the current table row's pending edit when the
+        /// current cell leaves the line, so the edit is committed first; and as the table position
+        /// cannot stand on the line, Mono has moved the current cell to the last row, so it goes back.
+        /// </summary>
+        private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            System.Reflection.FieldInfo NoAddNew = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (NoAddNew != null && e.RowIndex == dataGridView1.NewRowIndex)
+            {
+                BindingContext[dataGridView1.DataSource, dataGridView1.DataMember].EndCurrentEdit();
+                NoAddNew.SetValue(dataGridView1, true);
+                if (dataGridView1.CurrentCell.RowIndex != e.RowIndex) { dataGridView1.CurrentCell = dataGridView1[e.ColumnIndex, e.RowIndex]; }
+            }
+        }
+
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A line with no data row behind it gets one, added to the table as lInsLine_Click does.
+            if (e.RowIndex >= 0 && dataGridView1.Rows[e.RowIndex].DataBoundItem == null)
+            {
+                DataTable dbt = ((DataSet)dataGridView1.DataSource).Tables[0];
+                dbt.Rows.Add(dbt.NewRow());
+                dataGridView1.CurrentCell = dataGridView1[e.ColumnIndex, e.RowIndex];
+            }
             dataGridView1.ReadOnly = false;
             dataGridView1.BeginEdit(true);
         }

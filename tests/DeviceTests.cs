@@ -126,24 +126,35 @@ namespace KALx00.Tests
         }
 
         [Fact]
-        public void RowTypedIntoTheNewRowLineGetsZerosAndReconnectInsertAndAutoRun()
+        public void ClickOnTheEmptyLineAndRowsTypedThereLandInTheTableAndTheSequence()
         {
             Window.Connected((W, D) =>
             {
                 DataGridView Table = W.Get<DataGridView>("dataGridView1");
-                W.Edit(Table.RowCount - 1, 0, "50", Keys.Enter);
-                Func<DataGridViewRow> Fifty = () => Table.Rows.Cast<DataGridViewRow>().Single(R => Convert.ToString(R.Cells[0].Value).StartsWith("50"));
-                Assert.Equal(new object[] { "0", "0" }, new[] { Fifty().Cells[1].Value, Fifty().Cells[2].Value });
-                W.Click("bConnect");
-                W.Click("bConnect");
-                Assert.True(W.Form.Port.InitOK);
                 Table.CurrentCell = Table[0, 0];
                 W.Click("lInsLine");
-                W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, Table.RowCount - 2));
-                Table.CurrentCell = Table[0, Fifty().Index];
+                Table[0, 0].Value = "100"; Table[1, 0].Value = "50"; Table[2, 0].Value = "0";
+                Table[0, 1].Value = "200"; Table[1, 1].Value = "60"; Table[2, 1].Value = "0";
+                Table.CurrentCell = Table[0, 2];
+                W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, 2));
+                Table.CurrentCell = Table[0, 0];
+                Table.CurrentCell = Table[0, 2];
                 W.Click("lAutoSeq");
-                Assert.True(W.Form.Auto_mode);
+                Assert.False(W.Form.Auto_mode);
+                Table.CurrentCell = Table[0, 0];
+                W.Edit(2, 0, "300", Keys.Enter);
+                W.Edit(3, 0, "400", Keys.Tab);
+                W.Click("bConnect");
+                W.Click("bConnect");
+                Assert.Equal(new[] { "100.0 50 0", "200.0 60 0", "300.0 0 0", "400.0 0 0", "  " }, Table.Rows.Cast<DataGridViewRow>().Select(R => R.Cells[0].Value + " " + R.Cells[1].Value + " " + R.Cells[2].Value));
+                Table.CurrentCell = Table[0, 0];
+                W.Click("lAutoSeq");
+                Assert.Equal(4, W.Get<ProgressBar>("pbSoll").Maximum);
                 Ui.WaitFor(() => !W.Form.Auto_mode, 10000);
+                Assert.True(W.Form.Port.ReadParameter("PS"));
+                Assert.Equal(400, W.Form.Port.Parameter.Get("PS").DeviceValue);
+                W.Form.Close();
+                Assert.Equal(new[] { "100.0", "200.0", "300.0", "400.0" }, XDocument.Load(Path.Combine(Application.StartupPath, "KAL_user.xml")).Descendants("Druck").Select(E => E.Value));
             });
         }
 
