@@ -1974,7 +1974,7 @@ namespace KALx00
         /// </summary>
         private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete) { lDelLine_Click(sender, e); }
+            if (e.KeyCode == Keys.Delete && !dataGridView1.IsCurrentCellInEditMode) { lDelLine_Click(sender, e); }
         }
 
         private void cUMess_CheckedChanged(object sender, EventArgs e)
@@ -2368,8 +2368,9 @@ namespace KALx00
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A line with no data row behind it gets one, added to the table as lInsLine_Click does.
-            if (e.RowIndex >= 0 && dataGridView1.Rows[e.RowIndex].DataBoundItem == null)
+            // A line with no table row behind it (Mono, see RowEnter) gets one, added to the table as
+            // lInsLine_Click does.
+            if (e.RowIndex >= BindingContext[dataGridView1.DataSource, dataGridView1.DataMember].Count)
             {
                 DataTable dbt = ((DataSet)dataGridView1.DataSource).Tables[0];
                 dbt.Rows.Add(dbt.NewRow());
