@@ -130,11 +130,7 @@ namespace KALx00.Tests
         {
             Window.Connected((W, D) =>
             {
-                DataGridView Table = W.Get<DataGridView>("dataGridView1");
-                Table.CurrentCell = Table[0, 0];
-                W.Click("lInsLine");
-                Table[0, 0].Value = "100"; Table[1, 0].Value = "50"; Table[2, 0].Value = "0";
-                Table[0, 1].Value = "200"; Table[1, 1].Value = "60"; Table[2, 1].Value = "0";
+                DataGridView Table = W.TwoRows("100", "50", "0", "200", "60", "0");
                 Table.CurrentCell = Table[0, 2];
                 W.Call("dataGridView1_CellClick", Table, new DataGridViewCellEventArgs(0, 2));
                 Table.CurrentCell = Table[0, 0];
@@ -176,11 +172,7 @@ namespace KALx00.Tests
         {
             Window.Connected((W, D) =>
             {
-                DataGridView Table = W.Get<DataGridView>("dataGridView1");
-                Table.CurrentCell = Table[0, 0];
-                W.Click("lInsLine");
-                Table[0, 0].Value = "100"; Table[1, 0].Value = "100"; Table[2, 0].Value = "1";
-                Table[0, 1].Value = "200"; Table[1, 1].Value = "100"; Table[2, 1].Value = "1";
+                DataGridView Table = W.TwoRows("100", "100", "1", "200", "100", "1");
                 Table.CurrentCell = Table[0, 0];
                 ProgressBar Bar = W.Get<ProgressBar>("pbSoll");
                 W.Click("lAutoSeq");

@@ -228,6 +228,18 @@ namespace KALx00.Tests
         }
 
         /// <summary>
+        /// Inserts a row above the first and fills both rows with pressure, % and Zeit.
+        /// </summary>
+        public DataGridView TwoRows(params string[] cells)
+        {
+            DataGridView Table = Get<DataGridView>("dataGridView1");
+            Table.CurrentCell = Table[0, 0];
+            Click("lInsLine");
+            for (int I = 0; I < 6; I++) { Table[I % 3, I / 3].Value = cells[I]; }
+            return Table;
+        }
+
+        /// <summary>
         /// Types a setpoint into PS and presses Enter.
         /// </summary>
         public void Setpoint(string text)
