@@ -1623,7 +1623,8 @@ namespace KALx00
                     try
                     {
                         // The cell may hold the number in an earlier language's format.
-                        double tmp = Convert.ToDouble(Convert.ToString(dataGridView1[0, I].Value).Replace(".", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator).Replace(",", Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator));
+                        double tmp;
+                        if (!clsParameter.TryParse(Convert.ToString(dataGridView1[0, I].Value), out tmp)) { continue; }
                         tmp = tmp * facNew;
                         dataGridView1[0, I].Value = Port.Parameter.FormatP(tmp.ToString());
                     }
