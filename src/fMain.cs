@@ -2179,8 +2179,9 @@ namespace KALx00
 
         /// <summary>
         /// Reads the file into the same DataSet, then removes the rows that were there before. The
-        /// unit is taken from the file and selected in Einheit without converting any value. Any
-        /// exception ends the load silently.
+        /// unit is taken from the file and selected in Einheit without converting any value. A
+        /// file that does not read, gives no row or names a unit not in Einheit leaves the table
+        /// and the unit as they were, and its error is shown.
         /// </summary>
         private void lSLoad_Click(object sender, EventArgs e)
         {
@@ -2190,12 +2191,18 @@ namespace KALx00
             openFileDialog1.Title = "*.xml";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                // The old rows go after the new ones are read: Mono's grid loses step with a
+                // bound table that runs empty.
+                int Old = xmlData.DataSet.Tables[0].Rows.Count;
                 try
                 {
-                    // The old rows go after the new ones are read: Mono's grid loses step with a
-                    // bound table that runs empty.
-                    int Old = xmlData.DataSet.Tables[0].Rows.Count;
                     xmlData.DataSet.ReadXml(openFileDialog1.FileName);
+                    // Takes the last field of the file's first row, which is Einheit in the
+                    // layout written at load. FindString returns -1 for a unit name not in the
+                    // list.
+                    string buf = xmlData.GetElementFromRow(xmlData.DataSet.Tables[0].Rows[Old]).LastChild.InnerText.ToString();
+                    int i = Einheit.FindString(buf);
+                    if (i < 0) { throw new FormatException(lEinheit.Text + ": " + buf); }
                     try
                     {
                         while (Old-- > 0)
@@ -2208,12 +2215,6 @@ namespace KALx00
                     dataGridView1.DataSource = xmlData.DataSet;
                     dataGridView1.DataMember = "Daten";
                     dataGridView1.Refresh();
-                    // Takes the last field of the first row element, which is Einheit in the
-                    // layout written at load.
-                    string buf = xmlData.FirstChild.FirstChild.LastChild.InnerText.ToString();
-                    // FindString returns -1 for a unit name not in the list, and the load then
-                    // ends in the catch.
-                    int i = Einheit.FindString(buf);
                     Einheit.SelectedIndex = i;
                     Port.Parameter.SetValue("Einheit", Convert.ToString(i));
                     lIstUnit.Text = Einheit.Items[Convert.ToInt32(Port.Parameter.GetValue("Einheit"))].ToString();
@@ -2229,8 +2230,14 @@ namespace KALx00
                     RefreshObject(lLLim);
                     P2.Items[0] = Einheit.SelectedItem;
                 }
-                catch (Exception)
+                catch (Exception exc)
                 {
+                    // The rows the file gave go again; Old is -1 once the old rows are gone.
+                    while (Old >= 0 && xmlData.DataSet.Tables[0].Rows.Count > Old)
+                    {
+                        xmlData.DataSet.Tables[0].Rows.RemoveAt(Old);
+                    }
+                    MessageBox.Show(exc.Message);
                 }
             }
         }

@@ -72,9 +72,10 @@ namespace KALx00.Tests
         /// <summary>
         /// Answers the next modal dialog or message box from a timer while the code under test
         /// waits in it: a file dialog gets the path typed into its name box and its accept
-        /// button pressed; a message box is closed. Disposing the timer ends the wait.
+        /// button pressed; a message box is closed. With thenClose, the message box that follows
+        /// the file dialog is closed too. The timer stops when it is done; disposing it ends the wait.
         /// </summary>
-        public static System.Windows.Forms.Timer Answer(string path)
+        public static System.Windows.Forms.Timer Answer(string path, bool thenClose = false)
         {
             System.Windows.Forms.Timer T = new System.Windows.Forms.Timer { Interval = 200 };
             T.Tick += (s, e) =>
@@ -85,6 +86,7 @@ namespace KALx00.Tests
                 if (path == null) { Dialog.Close(); return; }
                 Descendants(Dialog).First(C => C is ComboBox && ((ComboBox)C).DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Dialog.AcceptButton.PerformClick();
+                if (thenClose) { path = null; T.Start(); }
             };
             T.Start();
             return T;

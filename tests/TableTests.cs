@@ -65,6 +65,19 @@ namespace KALx00.Tests
                 Ui.Answer(Other);
                 W.Click("lSLoad");
                 Assert.Equal(new[] { "500", "600" }, Saved(W, Xml));
+                // A file cut off after a row, one of another layout, and one in a unit not in the
+                // list: the table and the unit stay, and the error is shown.
+                foreach (string Bad in new[] { "<Daten><Druck>7</Druck><Einheit>kPa</Einheit></Daten><Daten><Druck>8", "<Istdaten><Druck>7</Druck></Istdaten>", "<Daten><Druck>7</Druck><Einheit>bar</Einheit></Daten>" })
+                {
+                    File.WriteAllText(Other, "<Benutzer_Table>" + Bad + (Bad.EndsWith(">") ? "</Benutzer_Table>" : ""));
+                    using (Timer Shown = Ui.Answer(Other, true))
+                    {
+                        W.Click("lSLoad");
+                        Assert.False(Shown.Enabled);
+                    }
+                    Assert.Equal(new[] { "500", "600" }, Saved(W, Xml));
+                    Assert.Equal("2", W.Form.Port.Parameter.GetValue("Einheit"));
+                }
                 Table.CurrentCell = Table[0, 1];
                 W.Click("lDelLine");
                 Assert.Equal(new[] { "500" }, Saved(W, Xml));
