@@ -1639,27 +1639,28 @@ namespace KALx00
 
         /// <summary>
         /// Sends the zero command, then polls ST until ST[6] turns '1' (zeroing started) and back
-        /// to '0' (finished). DoEvents keeps the window responsive during both loops.
+        /// to '0' (finished). DoEvents keeps the window responsive during both loops. A command
+        /// not accepted or a failed read of ST ends the wait.
         /// </summary>
         private void bMZ_Click(object sender, EventArgs e)
         {
-            Port.WriteParameter("ModusNullieren");
+            bool OK = Port.WriteParameter("ModusNullieren");
             // The tabs are disabled so a tab change cannot send a mode command during zeroing.
             tcMain.Enabled = false;
             bMZ.Enabled = false;
             Application.DoEvents();
             string ST;
             ST = Port.Parameter.GetValue("ST");
-            while (ST[6] == '0')
+            while (OK && ST[6] == '0')
             {
-                Port.ReadParameter("ST");
+                OK = Port.ReadParameter("ST");
                 ST = Port.Parameter.GetValue("ST");
                 Application.DoEvents();
             }
             ST = Port.Parameter.GetValue("ST");
-            while (ST[6] == '1')
+            while (OK && ST[6] == '1')
             {
-                Port.ReadParameter("ST");
+                OK = Port.ReadParameter("ST");
                 ST = Port.Parameter.GetValue("ST");
                 Application.DoEvents();
             }

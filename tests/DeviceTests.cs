@@ -89,6 +89,17 @@ namespace KALx00.Tests
                 Assert.True(Zeit.ElapsedMilliseconds > 1500);
                 Assert.True(W.Get<TabControl>("tcMain").Enabled);
                 Assert.Equal('0', W.Form.Port.Parameter.GetValue("ST")[6]);
+
+                // The link lost while zeroing ends the wait; the second timer ends one that
+                // would not end by itself.
+                using (Timer Lost = new Timer { Interval = 500, Enabled = true }, Hang = new Timer { Interval = 6000, Enabled = true })
+                {
+                    Lost.Tick += (s, e) => { Lost.Stop(); D.Dispose(); };
+                    Hang.Tick += (s, e) => { Hang.Stop(); W.Form.Port.Parameter.SetValue("ST", "0000002"); };
+                    W.Click("bMZ");
+                    Assert.True(Hang.Enabled);
+                }
+                Assert.True(Tabs.Enabled);
             });
         }
 
