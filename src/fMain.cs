@@ -1129,8 +1129,9 @@ namespace KALx00
                         if (Port.ReadParameter("Rev"))
                         {
                             // The text after the first ". " of Rev is parsed with '.' replaced by
-                            // the culture's decimal separator, so "KAL100 Rev. 2.6" gives 2.6.
-                            KalVersion = Convert.ToDouble(Port.Parameter.GetValue("Rev").Remove(0, Port.Parameter.GetValue("Rev").IndexOf(". ") + 2).Replace(".",Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator));
+                            // the culture's decimal separator, so "KAL100 Rev. 2.6" gives 2.6. A reply
+                            // with no number there, an empty one too, gives 0, an old device.
+                            double.TryParse(Port.Parameter.GetValue("Rev").Remove(0, Math.Min(Port.Parameter.GetValue("Rev").IndexOf(". ") + 2, Port.Parameter.GetValue("Rev").Length)).Replace(".",Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator), out KalVersion);
 
                             if (KalVersion <= 2.6)
                             {
@@ -1231,10 +1232,10 @@ namespace KALx00
                 Rev = Port.Parameter.GetValue("Rev");
                 // Revision strings containing " 1." or " 2.", or lacking "KAL", are shown as
                 // "KAL100 Rev. 2" plus their last two characters. For example, a reply ending in
-                // "34" shows "KAL100 Rev. 234". Rev must hold at least two characters.
+                // "34" shows "KAL100 Rev. 234". A shorter Rev is taken whole.
                 if ((Rev.Contains(" 1.") || Rev.Contains(" 2.") || !Rev.Contains("KAL")))
                 {
-                    Rev = Rev.Substring(Rev.Length - 2, 2);
+                    Rev = Rev.Substring(Math.Max(Rev.Length - 2, 0));
                     Rev = "KAL100 Rev. 2" + Rev;
                 }
                 tsslRevInfo.Text = Rev;

@@ -50,7 +50,7 @@ namespace KALx00.Tests
         }
 
         [Fact]
-        public void ConnectWhereNothingAnswersShowsTheLinkError()
+        public void ConnectWhereNothingAnswersShowsTheLinkErrorAndAnEmptyRevisionAnOldDevice()
         {
             using (Device D = new Device("sleep 600", true))
             {
@@ -62,6 +62,22 @@ namespace KALx00.Tests
                     W.Click("bConnect");
                     Assert.False(W.Form.Port.InitOK);
                     Assert.Equal("Error data exchange with KALx00 ...", W.Item("tsslStatusR").Text);
+                });
+            }
+            // A device that answers the link check and nothing else, the revision query with an
+            // empty line.
+            string Script = Path.Combine(Path.GetTempPath(), "kaltest-norev.sh");
+            File.WriteAllText(Script, "while IFS= read -r -d $'\\r' l; do if [ \"$l\" = \"?IP\" ]; then printf 'IP 0\\r'; else printf '\\r'; fi; done");
+            using (Device D = new Device("bash " + Script, true))
+            {
+                Ui.Run(() =>
+                {
+                    Window W = new Window();
+                    Settings().ComPort = D.Path;
+                    W.Click("bConnect");
+                    Assert.True(W.Form.Port.InitOK);
+                    Assert.Equal("KAL100 Rev. 2", W.Item("tsslRevInfo").Text);
+                    Assert.Equal(-1, W.Form.Port.Parameter.GetIndex("IV"));
                 });
             }
         }
