@@ -2014,7 +2014,8 @@ namespace KALx00
 
         /// <summary>
         /// Clears the log down to the unit row and the placeholder, rewrites the units into row 0,
-        /// and restarts the sampling count. Einheit is locked as in cLog_CheckedChanged.
+        /// and restarts the sampling count. Einheit stays locked while a log runs, as in
+        /// cLog_CheckedChanged.
         /// </summary>
         private void lIdel_Click(object sender, EventArgs e)
         {
@@ -2034,7 +2035,7 @@ namespace KALx00
             dataGridView2[2, 0].Value = "V";
             dataGridView2[3, 0].Value = "mA";
             Log_Cnt = 1;
-            Einheit.Enabled = false;
+            Einheit.Enabled = !cLog.Checked;
         }
 
         /// <summary>
