@@ -2201,10 +2201,10 @@ namespace KALx00
                 {
                     xmlData.DataSet.ReadXml(openFileDialog1.FileName);
                     // Takes the last field of the file's first row, which is Einheit in the
-                    // layout written at load. FindString returns -1 for a unit name not in the
-                    // list.
+                    // layout written at load. FindStringExact returns -1 for a unit name not in
+                    // the list, the start of one too, which the next start could not read.
                     string buf = xmlData.GetElementFromRow(xmlData.DataSet.Tables[0].Rows[Old]).LastChild.InnerText.ToString();
-                    int i = Einheit.FindString(buf);
+                    int i = Einheit.FindStringExact(buf);
                     if (i < 0) { throw new FormatException(lEinheit.Text + ": " + buf); }
                     try
                     {

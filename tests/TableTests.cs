@@ -66,8 +66,8 @@ namespace KALx00.Tests
                 W.Click("lSLoad");
                 Assert.Equal(new[] { "500", "600" }, Saved(W, Xml));
                 // A file cut off after a row, one of another layout, and one in a unit not in the
-                // list: the table and the unit stay, and the error is shown.
-                foreach (string Bad in new[] { "<Daten><Druck>7</Druck><Einheit>kPa</Einheit></Daten><Daten><Druck>8", "<Istdaten><Druck>7</Druck></Istdaten>", "<Daten><Druck>7</Druck><Einheit>bar</Einheit></Daten>" })
+                // list (h, only the start of hPa): the table and the unit stay, and the error is shown.
+                foreach (string Bad in new[] { "<Daten><Druck>7</Druck><Einheit>kPa</Einheit></Daten><Daten><Druck>8", "<Istdaten><Druck>7</Druck></Istdaten>", "<Daten><Druck>7</Druck><Einheit>h</Einheit></Daten>" })
                 {
                     File.WriteAllText(Other, "<Benutzer_Table>" + Bad + (Bad.EndsWith(">") ? "</Benutzer_Table>" : ""));
                     using (Timer Shown = Ui.Answer(Other, true))
