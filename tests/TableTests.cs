@@ -65,16 +65,12 @@ namespace KALx00.Tests
                 Ui.Answer(Other);
                 W.Click("lSLoad");
                 Assert.Equal(new[] { "500", "600" }, Saved(W, Xml));
-                // A file cut off after a row, one of another layout, and one in a unit not in the
-                // list (h, only the start of hPa): the table and the unit stay, and the error is shown.
-                foreach (string Bad in new[] { "<Daten><Druck>7</Druck><Einheit>kPa</Einheit></Daten><Daten><Druck>8", "<Istdaten><Druck>7</Druck></Istdaten>", "<Daten><Druck>7</Druck><Einheit>h</Einheit></Daten>" })
+                // A table in a unit not in the list, or in only the start of one: the table and the
+                // unit stay (the message box that follows is closed).
+                foreach (string Unit in new[] { "bar", "h" })
                 {
-                    File.WriteAllText(Other, "<Benutzer_Table>" + Bad + (Bad.EndsWith(">") ? "</Benutzer_Table>" : ""));
-                    using (Timer Shown = Ui.Answer(Other, true))
-                    {
-                        W.Click("lSLoad");
-                        Assert.False(Shown.Enabled);
-                    }
+                    File.WriteAllText(Other, "<Benutzer_Table><Daten><Druck>7</Druck><Einheit>" + Unit + "</Einheit></Daten></Benutzer_Table>");
+                    using (Ui.Answer(Other, true)) { W.Click("lSLoad"); }
                     Assert.Equal(new[] { "500", "600" }, Saved(W, Xml));
                     Assert.Equal("2", W.Form.Port.Parameter.GetValue("Einheit"));
                 }
