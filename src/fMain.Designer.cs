@@ -360,7 +360,7 @@ namespace KALx00
             this.PP.TabIndex = 4;
             this.PP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.PP.ValueChanged += new System.EventHandler(this.PP_ValueChanged);
-            this.PP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numericUpDown1_KeyPress);
+            this.PP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PP_KeyPress);
             // 
             // lPS
             // 
@@ -585,7 +585,7 @@ namespace KALx00
             this.IZ_RES.TabIndex = 25;
             this.IZ_RES.Text = "IZ_RES";
             this.IZ_RES.UseVisualStyleBackColor = true;
-            this.IZ_RES.Click += new System.EventHandler(this.button1_Click);
+            this.IZ_RES.Click += new System.EventHandler(this.IZ_RES_Click);
             // 
             // lEIZ
             // 

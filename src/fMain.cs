@@ -1294,7 +1294,7 @@ namespace KALx00
         private void tRefresh_Tick(object sender, EventArgs e)
         {
             string ST;
-            // This marks a tick in progress. dataGridView1_CellClick and button1_Click spin with
+            // This marks a tick in progress. dataGridView1_CellClick and IZ_RES_Click spin with
             // DoEvents until it is cleared again near the end of this method.
             T_Ref_Aktiv = true;
             SetButtonState();
@@ -1729,7 +1729,7 @@ namespace KALx00
             Port.WriteParameter("PS");
         }
 
-        private void numericUpDown1_KeyPress(object sender, KeyPressEventArgs e)
+        private void PP_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
@@ -2334,7 +2334,7 @@ namespace KALx00
         /// Restart button on the test page. It clears a running log as lIdel does, then sends the
         /// test mode command again.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void IZ_RES_Click(object sender, EventArgs e)
         {
             if (cLog.Checked)
             {
