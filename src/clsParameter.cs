@@ -169,9 +169,9 @@ namespace KALx00
             }
         }
 
-        public void SetScaleUnit(scaleType scale, object unit)
+        public void SetScaleUnit(scaleType scale, unitD unit)
         {
-            ScaleUnit[(int)scale] = Convert.ToInt32(unit);
+            ScaleUnit[(int)scale] = (int)unit;
         }
 
         public double GetScale(int index)

@@ -694,7 +694,7 @@ namespace KALx00
             Language.UnitD = (unitD)Einheit.SelectedIndex;
             // All scaleType.D parameters, PS and IP among them, are scaled to the Einheit
             // selection.
-            Port.Parameter.SetScaleUnit(scaleType.D, (object)Language.UnitD);
+            Port.Parameter.SetScaleUnit(scaleType.D, Language.UnitD);
             PS.Text = Convert.ToString(KALx00.Properties.Settings.Default.Sollwert);
             P2.SelectedIndex = KALx00.Properties.Settings.Default.Zeile2;
 
@@ -1007,7 +1007,7 @@ namespace KALx00
                     { 
                         SUBTSMI.Text = S; 
                     }
-                    RefreshTSMI((ToolStripMenuItem)SUBTSMI);
+                    RefreshTSMI(SUBTSMI);
                 }
             }
         }
@@ -1166,7 +1166,7 @@ namespace KALx00
                         Port.WriteParameter("Einheit");
                         // The unit held on the PC was just written to the device, and displayed
                         // values are scaled to it.
-                        Port.Parameter.SetScaleUnit(scaleType.D, (object)(unitD)Convert.ToInt32(Port.Parameter.GetValue("Einheit")));
+                        Port.Parameter.SetScaleUnit(scaleType.D, (unitD)Convert.ToInt32(Port.Parameter.GetValue("Einheit")));
                         // Zeroing, language and %-step are also pushed from the PC before
                         // ReadAllParameter reads the rest.
                         Port.WriteParameter("chkNull");
@@ -1593,7 +1593,7 @@ namespace KALx00
             Port.Parameter.SetAllDoubleValues();
 
             U = (unitD)Einheit.SelectedIndex;
-            Port.Parameter.SetScaleUnit(scaleType.D, (object)U);
+            Port.Parameter.SetScaleUnit(scaleType.D, U);
             Language.UnitD = U;
 
             Port.Parameter.SetStringValuesFromDouble();
@@ -1616,7 +1616,7 @@ namespace KALx00
                 // entry of 2.5 into 25.
                 facNew = facNew / (facOld / Port.Parameter.Umrechnungsfaktoren[1, Convert.ToInt32(Port.Parameter.GetValue("Einheit").ToString())]);
 
-                Port.Parameter.SetScaleUnit(scaleType.D, (object)U);
+                Port.Parameter.SetScaleUnit(scaleType.D, U);
                 // Sollwerttabelle umrechnen
                 for (I = 0; I < dataGridView1.RowCount - 1; I++)
                 {
@@ -1947,11 +1947,11 @@ namespace KALx00
             try
             {
                 Int16 I = (Int16)dataGridView1.CurrentRow.Index;
-                if (I == 0 && (Int16)dataGridView1.RowCount > 2)
+                if (I == 0 && dataGridView1.RowCount > 2)
                 {
                     dataGridView1[3, I + 1].Value = dataGridView1[3, I].Value;
                 }
-                if ((Int16)dataGridView1.RowCount > 2)
+                if (dataGridView1.RowCount > 2)
                 {
                     // Mono would move the current cell of a removed last row onto the new-row line
                     // and add a row there, so the row above takes it first, as on Windows.
@@ -2024,9 +2024,9 @@ namespace KALx00
                 // Without a current cell, Mono does not move it onto the new-row line and add a row
                 // there. RowCount > 2 keeps the unit row and the new-row placeholder.
                 dataGridView2.CurrentCell = null;
-                while ((Int16)dataGridView2.RowCount > 2)
+                while (dataGridView2.RowCount > 2)
                 {
-                    xmlData2.DataSet.Tables[0].Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
+                    xmlData2.DataSet.Tables[0].Rows.RemoveAt(dataGridView2.RowCount - 2);
                 }
             }
             catch { }
@@ -2049,9 +2049,9 @@ namespace KALx00
                 try
                 {
                     dataGridView2.CurrentCell = null;
-                    while ((Int16)dataGridView2.RowCount > 2)
+                    while (dataGridView2.RowCount > 2)
                     {
-                        xmlData2.DataSet.Tables[0].Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
+                        xmlData2.DataSet.Tables[0].Rows.RemoveAt(dataGridView2.RowCount - 2);
                     }
                 }
                 catch { }
@@ -2224,7 +2224,7 @@ namespace KALx00
                     Language.UnitD = (unitD)Einheit.SelectedIndex;
                     // The pressure entries switch to the file's unit as in Einheit_SelectedIndexChanged.
                     Port.Parameter.SetAllDoubleValues();
-                    Port.Parameter.SetScaleUnit(scaleType.D, (object)Language.UnitD);
+                    Port.Parameter.SetScaleUnit(scaleType.D, Language.UnitD);
                     Port.Parameter.SetStringValuesFromDouble();
                     RefreshObject(PS);
                     Port.WriteParameter("Einheit");
@@ -2342,9 +2342,9 @@ namespace KALx00
                 try
                 {
                     dataGridView2.CurrentCell = null;
-                    while ((Int16)dataGridView2.RowCount > 2)
+                    while (dataGridView2.RowCount > 2)
                     {
-                        xmlData2.DataSet.Tables[0].Rows.RemoveAt((Int16)dataGridView2.RowCount - 2);
+                        xmlData2.DataSet.Tables[0].Rows.RemoveAt(dataGridView2.RowCount - 2);
                     }
                 }
                 catch { }
