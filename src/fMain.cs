@@ -604,7 +604,6 @@ namespace KALx00
             }
 
             dataGridView1.DataSource = xmlData.DataSet;
-            xmlData.DataSet.Tables.ToString();
             dataGridView1.DataMember = "Daten";
             // New rows start with % and Zeit 0 as dataGridView1_RowsAdded writes them, since Mono
             // raises no RowsAdded for rows of the bound table.
@@ -618,7 +617,6 @@ namespace KALx00
                 // table is loaded again.
                 xmlData.DataSet.ReadXml(Application.StartupPath + "\\KALx00.xml");
                 dataGridView1.DataSource = xmlData.DataSet;
-                xmlData.DataSet.Tables.ToString();
                 dataGridView1.DataMember = "Daten";
             }
 
@@ -698,7 +696,7 @@ namespace KALx00
             PS.Text = Convert.ToString(KALx00.Properties.Settings.Default.Sollwert);
             P2.SelectedIndex = KALx00.Properties.Settings.Default.Zeile2;
 
-            PS.Text = Port.Parameter.FormatP(Port.Parameter.GetValue("PS").ToString());
+            PS.Text = Port.Parameter.FormatP(Port.Parameter.GetValue("PS"));
             Port.WriteParameter("Einheit");
             RefreshObject(lPS);
 
@@ -1057,7 +1055,7 @@ namespace KALx00
         /// </summary>
         private void GetCulture()
         {
-            switch (Convert.ToString(Application.CurrentCulture.Name))
+            switch (Application.CurrentCulture.Name)
             {
                 case "de-DE":
                     Language.CurrentLang = LangType.D;
@@ -1330,9 +1328,7 @@ namespace KALx00
                     {
                         Int16 NEWROW = 0;
                         string S = "";
-                        int i;
-                        i = dataGridView1.CurrentRow.Index;
-                        NEWROW = Convert.ToInt16(i.ToString());
+                        NEWROW = Convert.ToInt16(dataGridView1.CurrentRow.Index);
                         NEWROW++;
                         if (NEWROW < dataGridView1.Rows.Count - 1)
                         {
@@ -1574,7 +1570,7 @@ namespace KALx00
             {
                 if (Port.Parameter.GetValue("Einheit") != "-1")
                 {
-                    facOld = Port.Parameter.Umrechnungsfaktoren[1, Convert.ToInt32(Port.Parameter.GetValue("Einheit").ToString())];
+                    facOld = Port.Parameter.Umrechnungsfaktoren[1, Convert.ToInt32(Port.Parameter.GetValue("Einheit"))];
                 }
                 else
                 {
@@ -1614,7 +1610,7 @@ namespace KALx00
                 // facNew is factor(new) / factor(old), taken from row 1 of Umrechnungsfaktoren.
                 // For example, factors of 1 for the old unit and 10 for the new one turn a table
                 // entry of 2.5 into 25.
-                facNew = facNew / (facOld / Port.Parameter.Umrechnungsfaktoren[1, Convert.ToInt32(Port.Parameter.GetValue("Einheit").ToString())]);
+                facNew = facNew / (facOld / Port.Parameter.Umrechnungsfaktoren[1, Convert.ToInt32(Port.Parameter.GetValue("Einheit"))]);
 
                 Port.Parameter.SetScaleUnit(scaleType.D, U);
                 // Sollwerttabelle umrechnen
@@ -1837,7 +1833,7 @@ namespace KALx00
             if (!Auto_mode && dataGridView1.CurrentRow == null) { return; }
             if (!Auto_mode)
             {
-                I = Convert.ToInt16(dataGridView1.CurrentRow.Index.ToString());
+                I = Convert.ToInt16(dataGridView1.CurrentRow.Index);
                 // Gesamlaufzeit ermitteln
                 for (Int16 T = I; T < dataGridView1.RowCount - 1; T++)
                 {
@@ -1903,7 +1899,7 @@ namespace KALx00
             {
                 try
                 {
-                    I = Convert.ToInt16(dataGridView1.CurrentRow.Index.ToString());
+                    I = Convert.ToInt16(dataGridView1.CurrentRow.Index);
                     if (I > 0)
                     {
                         dataGridView1[0, I].Value = 0;
@@ -1925,8 +1921,8 @@ namespace KALx00
             Int16 I = 0;
             if (Form_Open)
             {
-                I = Convert.ToInt16(dataGridView1.CurrentRow.Index.ToString());
-                J = Convert.ToInt16(dataGridView1.CurrentCellAddress.X.ToString());
+                I = Convert.ToInt16(dataGridView1.CurrentRow.Index);
+                J = Convert.ToInt16(dataGridView1.CurrentCellAddress.X);
                 if (J == 0)
                 {
                     dataGridView1[J, I].Value = Port.Parameter.FormatP(dataGridView1[J, I].Value.ToString());
@@ -2203,7 +2199,7 @@ namespace KALx00
                     // Takes the last field of the file's first row, which is Einheit in the
                     // layout written at load. FindStringExact returns -1 for a unit name not in
                     // the list, the start of one too, which the next start could not read.
-                    string buf = xmlData.GetElementFromRow(xmlData.DataSet.Tables[0].Rows[Old]).LastChild.InnerText.ToString();
+                    string buf = xmlData.GetElementFromRow(xmlData.DataSet.Tables[0].Rows[Old]).LastChild.InnerText;
                     int i = Einheit.FindStringExact(buf);
                     if (i < 0) { throw new FormatException(lEinheit.Text + ": " + buf); }
                     try
@@ -2296,7 +2292,7 @@ namespace KALx00
         /// </summary>
         private void FormatAllP()
         {
-            for (Int16 I = 0; I <= Convert.ToInt16(dataGridView1.RowCount - 2); I++)
+            for (Int16 I = 0; I <= dataGridView1.RowCount - 2; I++)
             {
                 if (dataGridView1[0, I].Value != null) { dataGridView1[0, I].Value = Port.Parameter.FormatP(dataGridView1[0, I].Value.ToString()); }
             }
@@ -2315,9 +2311,9 @@ namespace KALx00
             DataTable dbt = dst.Tables[0];
             DataRow dbr = dbt.NewRow();
 
-            dbt.Rows.InsertAt(dbr, Convert.ToInt16(dataGridView1.CurrentRow.Index));
+            dbt.Rows.InsertAt(dbr, dataGridView1.CurrentRow.Index);
             dataGridView1.DataSource = dst;
-            i = Convert.ToInt16(dataGridView1.CurrentRow.Index - 1);
+            i = dataGridView1.CurrentRow.Index - 1;
             dataGridView1[0, i].Value = Port.Parameter.FormatP("0");
             dataGridView1[1, i].Value = 0;
             dataGridView1[2, i].Value = 0;
@@ -2397,7 +2393,6 @@ namespace KALx00
         }
         private void cbPD_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string S = cbPD.Text;
             KALx00.Properties.Settings.Default.Prozent_Step = cbPD.SelectedIndex;
             // The step is the number before '%', so "25%" gives 25 and "1%(PC)" gives 1.
             PP.Increment = Convert.ToInt32(cbPD.Text.Substring(0, cbPD.Text.IndexOf('%')));
