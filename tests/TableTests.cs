@@ -104,10 +104,7 @@ namespace KALx00.Tests
             Ui.Run(() =>
             {
                 Window W = new Window();
-                DataGridView Table = W.Get<DataGridView>("dataGridView1");
-                Table.CurrentCell = Table[0, 0];
-                W.Click("lInsLine");
-                Table[0, 0].Value = "100"; Table[0, 1].Value = "200";
+                DataGridView Table = W.TwoRows("100", "0", "0", "200", "0", "0");
                 Table.CurrentCell = Table[0, 0];
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Table, new object[] { new KeyEventArgs(Keys.Delete) });
                 Assert.Equal(2, Table.RowCount);
